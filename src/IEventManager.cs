@@ -5,8 +5,8 @@ namespace BravoZa
     /// </summary>
     public interface IEventManager
     {
-        void Subscribe<T>(IEventHandler<T> @event) where T : Event;
-        void Unsubscribe<T>(IEventHandler<T> @event) where T : Event;
+        void Subscribe<T>(IEventHandler<T> subscriber) where T : Event;
+        void Unsubscribe<T>(IEventHandler<T> subscriber) where T : Event;
         void Publish<T>(T @event) where T : Event;
     }
 }
