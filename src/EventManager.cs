@@ -14,23 +14,23 @@ namespace BravoZa
 
         public void Subscribe<T>(IEventHandler<T> subscriber) where T : Event
         {
-            Type publisherType = typeof(T);
+            Type eventType = typeof(T);
 
             // A handler subscribed twice is added twice and then runs twice per publish.
-            if (_observers.ContainsKey(publisherType))
-                _observers[publisherType].Add(subscriber);
+            if (_observers.ContainsKey(eventType))
+                _observers[eventType].Add(subscriber);
 
             else
-                _observers.TryAdd(publisherType, new List<object>() { subscriber });
+                _observers.TryAdd(eventType, new List<object>() { subscriber });
         }
 
         public void Unsubscribe<T>(IEventHandler<T> subscriber) where T : Event
         {
-            Type publisherType = typeof(T);
+            Type eventType = typeof(T);
 
             List<object> subscribers;
             // Removes one occurrence; an empty list stays in the map.
-            if (_observers.TryGetValue(publisherType, out subscribers))
+            if (_observers.TryGetValue(eventType, out subscribers))
                 subscribers.Remove(subscriber);
         }
 
@@ -38,12 +38,12 @@ namespace BravoZa
         {
             // Uses the compile-time T, so publishing through a base-typed variable skips subclass
             // handlers.
-            Type publisherType = typeof(T);
+            Type eventType = typeof(T);
 
-            if (_observers.ContainsKey(publisherType))
+            if (_observers.ContainsKey(eventType))
             {
                 // Iterates a copy, so handlers may subscribe or unsubscribe during dispatch.
-                foreach (var observer in _observers[publisherType].ToArray())
+                foreach (var observer in _observers[eventType].ToArray())
                 {
                     var subscriber = observer as IEventHandler<T>;
                     subscriber.Handle(@event);
