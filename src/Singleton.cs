@@ -25,7 +25,7 @@ namespace BravoZa
         {
             // The first instance survives scene loads; later duplicates destroy their whole
             // GameObject.
-            if (_instance == null)
+            if (_instance == null || _instance == this)
             {
                 _instance = this as T;
                 DontDestroyOnLoad(gameObject);

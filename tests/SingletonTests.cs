@@ -7,6 +7,16 @@ namespace BravoZa.Tests
     {
         class Manager : Singleton<Manager> {}
 
+        class EarlyRead : Singleton<EarlyRead>
+        {
+            public override void Awake()
+            {
+                // Another script read Instance first: the scene search found this component.
+                Assert.Same(this, Instance);
+                base.Awake();
+            }
+        }
+
         [Fact]
         public void InstanceCreatesOneComponentAndAwakeDestroysDuplicates()
         {
@@ -22,6 +32,9 @@ namespace BravoZa.Tests
             // Only the first was left in the scene.
             Object.Destroy(first.gameObject);
             Assert.Null(Object.FindObjectOfType<Manager>());
+
+            EarlyRead early = new GameObject("Early").AddComponent<EarlyRead>();
+            Assert.Same(early, Object.FindObjectOfType<EarlyRead>());
         }
     }
 }
